@@ -1,0 +1,5 @@
+// The page's English strings.
+const strings = {
+    invalidGeoJson: "This layer could not be read as GeoJSON: ",
+    invalidStyle: "The style of this layer could not be read: "
+};
