@@ -103,8 +103,8 @@ namespace WebViewGM
                     string[] elements = txt.Split(";, ".ToCharArray());
                     if (elements.Length >= 2)
                     {
-                        double lat = Double.Parse(elements[0]);
-                        double lon = Double.Parse(elements[1]);
+                        double lat = Double.Parse(elements[0], CultureInfo.InvariantCulture);
+                        double lon = Double.Parse(elements[1], CultureInfo.InvariantCulture);
                         PostMapOptions(lat, lon);
                         // A third element names a process to receive the map centre later. Each
                         // name is kept once.
@@ -116,7 +116,8 @@ namespace WebViewGM
                 else if (cmd == SendMessage.CMD_JSON)
                 {
                     //вид;тип;имя процесса
-                    string[] elements = txt.Split(";, ".ToCharArray());
+                    // Only semicolons split, so a path may hold spaces and commas.
+                    string[] elements = txt.Split(';');
                     if (elements.Length >= 2)
                     {
                         if (elements.Length == 3)
@@ -162,11 +163,12 @@ namespace WebViewGM
                                 // sends. For example, "MapOptions;lat:48.85;lng:2.35;zoom:16"
                                 // gives 48.85, 2.35 and 16.
                                 var temp = messageArgs.TryGetWebMessageAsString().Split(';');
-                                MapCenterLat = Double.Parse(temp[1].Split(':')[1]);
-                                MapCenterLng = Double.Parse(temp[2].Split(':')[1]);
-                                MapZoom = int.Parse(temp[3].Split(':')[1]);
+                                MapCenterLat = Double.Parse(temp[1].Split(':')[1], CultureInfo.InvariantCulture);
+                                MapCenterLng = Double.Parse(temp[2].Split(':')[1], CultureInfo.InvariantCulture);
+                                MapZoom = int.Parse(temp[3].Split(':')[1], CultureInfo.InvariantCulture);
                             }
-                            catch(ArgumentException) { }
+                            // A bad number or a missing field drops the rest of the message.
+                            catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException) { }
                             break;
                         case MessageType.FullScreen:
                             // bool.Parse accepts "True"/"False" in any case, which is what
@@ -302,12 +304,13 @@ namespace WebViewGM
             {
                 zoom = MapZoom;
             }
-            webView.CoreWebView2.PostWebMessageAsString($"MapOptions;lat:{lat};lng:{lng};zoom:{zoom}");
+            // Until the web view is initialised there is no page to tell, and nothing is sent.
+            webView.CoreWebView2?.PostWebMessageAsString(FormattableString.Invariant($"MapOptions;lat:{lat};lng:{lng};zoom:{zoom}"));
         }
 
         private void PostFullscreenEnabled(bool isEnabled)
         {
-            webView.CoreWebView2.PostWebMessageAsString($"FullScreen;{isEnabled}");
+            webView.CoreWebView2?.PostWebMessageAsString($"FullScreen;{isEnabled}");
         }
 
         [EnvelopeMethodProtectionAttributes(Protect = true, FeatureId = 0, Encrypt = true, CodeObfuscation = false)]
@@ -432,16 +435,16 @@ namespace WebViewGM
 
                 if (m_exeNames.Count == 0) return;
 
-                Process current = Process.GetCurrentProcess();
-
+                using (Process current = Process.GetCurrentProcess())
                 foreach (var exeName in m_exeNames)
                 {
                     // Names are matched without the ".exe" extension.
                     var localByName = Process.GetProcessesByName(exeName);
                     if (localByName.Length != 0)
                         foreach (var p in localByName)
-                            if (p.Id != current.Id)
-                                CopyData.SendLatLng(p.MainWindowHandle, MapCenterLat, MapCenterLng, "");
+                            using (p)
+                                if (p.Id != current.Id)
+                                    CopyData.SendLatLng(p.MainWindowHandle, MapCenterLat, MapCenterLng, "");
                 }
         }
 

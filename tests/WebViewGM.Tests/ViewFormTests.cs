@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -126,6 +128,29 @@ namespace WebViewGM.Tests
 
             SendCopyData(SendMessage.CMD_JSON, path + ";2");
             Assert.Single(webView.ExecutedScripts);
+
+            string spaced = WriteFile("my roads, 2.geojson", "{\"type\": \"Point\", \"coordinates\": [2.3, 48.8]}");
+            SendCopyData(SendMessage.CMD_JSON, spaced + ";0;host");
+            Assert.Equal(spaced, (string)LastLayer()["filePath"]);
+        }
+
+        [Fact]
+        public void NumbersAreReadAndWrittenWithADecimalPointInAnyCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SendCopyData(SendMessage.CMD_LATLON, "48.85;2.35");
+                Assert.Equal("MapOptions;lat:48.85;lng:2.35;zoom:16", webView.CoreWebView2.PostedMessages.Last());
+                webView.CoreWebView2.PostFromPage("MapOptions;lat:-33.5;lng:151.25;zoom:9");
+                Assert.Equal(-33.5, form.MapCenterLat);
+                Assert.Equal(151.25, form.MapCenterLng);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -135,6 +160,9 @@ namespace WebViewGM.Tests
             Assert.Equal(-33.5, form.MapCenterLat);
             Assert.Equal(151.25, form.MapCenterLng);
             Assert.Equal(9, form.MapZoom);
+            webView.CoreWebView2.PostFromPage("MapOptions");
+            webView.CoreWebView2.PostFromPage("MapOptions;lat:x;lng:2;zoom:3");
+            Assert.Equal(-33.5, form.MapCenterLat);
             form.SetLatLon(1, 2);
             Assert.Equal("MapOptions;lat:1;lng:2;zoom:9", webView.CoreWebView2.PostedMessages.Last());
 
