@@ -1698,9 +1698,21 @@ namespace ItrWDoc
         // and have the GC call those on garbage collection.
         public void Dispose()
         {
-            // Only finalization is suppressed. Dispose does not unadvise or release anything;
-            // advised sinks and the connection point are released only through the remove methods
-            // when the last handler goes.
+            // Ends every subscription, as the last remove does: each listed sink is unadvised and
+            // the connection point released, so the next add looks it up again.
+            lock (this)
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    foreach (__clsDocList_SinkHelper tmpSinkHelper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -61,7 +61,7 @@ namespace ItrWDoc.Tests
         }
 
         [Fact]
-        public void RemoveTakesOnlyTheFirstMatchingSinkAndTheLastReleasesThePoint()
+        public void RemoveTakesOnlyTheFirstMatchingSinkAndTheLastOrDisposeReleasesThePoint()
         {
             var container = new Container();
             var events = ComEvents.Create<__clsDocList_Event>(container);
@@ -90,6 +90,12 @@ namespace ItrWDoc.Tests
             Assert.Equal(2, container.Lookups);
             container.Server.Fire<__clsDocList>(sink => sink.ChangeCurrent());
             Assert.Equal(2, second);
+
+            events.add_AddDoc((ref clsDoc pDoc) => { });
+            ((IDisposable)events).Dispose();
+            Assert.Equal(0, container.Server.SinkCount<__clsDocList>());
+            events.add_ChangeCurrent(two);
+            Assert.Equal(3, container.Lookups);
         }
 
         [Fact]
