@@ -74,7 +74,7 @@ namespace WebViewGM
             webView.NavigationCompleted += WebView_NavigationCompleted;
 
             // This returns at its first await, so CoreWebView2 can still be null after the
-            // constructor ends. Methods that use it directly need it to be initialised first.
+            // constructor ends. Methods that use it directly skip it while it is null.
             InitializeAsync();
         }
 
