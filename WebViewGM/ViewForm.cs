@@ -7,15 +7,11 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using Newtonsoft.Json;
 
 using System.Collections.Generic;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Microsoft.Win32;
 using Aladdin.HASP.Envelope;
 using System.Threading.Tasks;
-using System.Security.Policy;
 using System.Globalization;
-using System.Threading;
 
 namespace WebViewGM
 {
@@ -123,19 +119,19 @@ namespace WebViewGM
                         if (elements.Length == 3)
                             if (!m_exeNames.Exists(item => item == elements[2]))
                                 m_exeNames.Add(elements[2]);
-                        string value = elements[0];
-                        var data = elements[1];
-                        this.Text = value;
+                        string path = elements[0];
+                        var type = elements[1];
+                        this.Text = path;
                         // Type 0 adds the path as sent and type 1 trims it first. Any other type
                         // is ignored.
-                        switch (int.Parse(data))
+                        switch (int.Parse(type))
                         {
                             case 0:
-                                AddGeoJsonFile(value);
+                                AddGeoJsonFile(path);
                                 break;
                             case 1:
-                                value = value.Trim();
-                                AddGeoJsonFile(value);
+                                path = path.Trim();
+                                AddGeoJsonFile(path);
                                 break;
                         }
                         
@@ -162,10 +158,9 @@ namespace WebViewGM
                                 // Fields are read by position in the same form PostMapOptions
                                 // sends. For example, "MapOptions;lat:48.85;lng:2.35;zoom:16"
                                 // gives 48.85, 2.35 and 16.
-                                var temp = messageArgs.TryGetWebMessageAsString().Split(';');
-                                MapCenterLat = Double.Parse(temp[1].Split(':')[1], CultureInfo.InvariantCulture);
-                                MapCenterLng = Double.Parse(temp[2].Split(':')[1], CultureInfo.InvariantCulture);
-                                MapZoom = int.Parse(temp[3].Split(':')[1], CultureInfo.InvariantCulture);
+                                MapCenterLat = Double.Parse(parts[1].Split(':')[1], CultureInfo.InvariantCulture);
+                                MapCenterLng = Double.Parse(parts[2].Split(':')[1], CultureInfo.InvariantCulture);
+                                MapZoom = int.Parse(parts[3].Split(':')[1], CultureInfo.InvariantCulture);
                             }
                             // A bad number or a missing field drops the rest of the message.
                             catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException) { }
@@ -193,7 +188,7 @@ namespace WebViewGM
         }
 
         [EnvelopeMethodProtectionAttributes(Protect = true, FeatureId = 0, Encrypt = true, CodeObfuscation = false)]
-        async private void InitializeAsync()
+        private async void InitializeAsync()
         {
             // This uses the same user data folder as the static environment.
             var environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder);
@@ -244,12 +239,12 @@ namespace WebViewGM
                 // The language script is picked by culture name. For example, "fr-FR" reads
                 // "WebViewGM.snippets.language.fr-FR.js", so that resource must exist for each
                 // culture the program runs under.
-                CultureInfo cult = System.Threading.Thread.CurrentThread.CurrentCulture;
+                CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
                 // Every Replace on "</body>" inserts just before the closing tag, so the order of
                 // these calls is the order in the page: language, API, map.js, geojson.js, style,
                 // text overlay. The page must hold "</body>" exactly once. With none, nothing is
                 // inserted, and with several, every copy is inserted repeatedly.
-                totalWebView2Page = totalWebView2Page.Replace("</body>", Environment.NewLine + "<script type=\"text/javascript\">" + GetFileContentFromResource("language." + cult.Name + ".js") + "</script>" + Environment.NewLine + "</body>");
+                totalWebView2Page = totalWebView2Page.Replace("</body>", Environment.NewLine + "<script type=\"text/javascript\">" + GetFileContentFromResource("language." + culture.Name + ".js") + "</script>" + Environment.NewLine + "</body>");
 
                 // Incorporation de l'API
                 totalWebView2Page = totalWebView2Page.Replace("</body>", Environment.NewLine + keyApi + Environment.NewLine + "</body>");
@@ -373,10 +368,10 @@ namespace WebViewGM
                 var jsonData = new { jsonString = json, styleString = ops, layerName = filename, filePath = geoJsonFilePath };
                 // Serialising the wrapper escapes the GeoJSON text, so the result can be passed
                 // directly as a script argument.
-                string jsodataStr = JsonConvert.SerializeObject(jsonData);
+                string jsonDataString = JsonConvert.SerializeObject(jsonData);
                 // The method is async void, so callers in a loop do not wait for one layer before
                 // the next.
-                await webView.ExecuteScriptAsync($"AddGeoJson({jsodataStr})");
+                await webView.ExecuteScriptAsync($"AddGeoJson({jsonDataString})");
             }
         }
 
@@ -387,8 +382,8 @@ namespace WebViewGM
             {
                 // A null filePath marks a layer that did not come from a file.
                 var jsonData = new { jsonString = geoJsonString, styleString = ops, layerName = name, filePath = (string)null };
-                string jsodataStr = JsonConvert.SerializeObject(jsonData);
-                await webView.ExecuteScriptAsync($"AddGeoJson({jsodataStr})");
+                string jsonDataString = JsonConvert.SerializeObject(jsonData);
+                await webView.ExecuteScriptAsync($"AddGeoJson({jsonDataString})");
             }
         }
 
