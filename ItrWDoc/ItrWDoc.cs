@@ -41,8 +41,7 @@ namespace ItrWDoc
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGUID;
-            tmpGUID = new System.Guid(new byte[]
+            System.Guid sourceInterfaceId = new System.Guid(new byte[]
                 {
                     0xcf,
                     0x60,
@@ -53,7 +52,7 @@ namespace ItrWDoc
                     0xd5,
                     0x4c,
                     0xb0,
-                    9,
+                    0x09,
                     0x52,
                     0x7a,
                     0x92,
@@ -61,11 +60,10 @@ namespace ItrWDoc
                     0x6a,
                     0x25
                 });
-            System.Guid argriid = tmpGUID;
             // The GUID built above identifies the outgoing interface whose connection point is
             // wanted. A failure here leaves m_ConnectionPoint null, so the next add tries Init
             // again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref argriid, out tempConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out tempConnectionPoint);
             m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -106,15 +104,15 @@ namespace ItrWDoc
                     // remove at those times does nothing.
                     if (m_aEventSinkHelpers != null)
                     {
-                        int tmp_Count;
-                        int iDx;
+                        int tmpCount;
+                        int tmpIndex;
                         __DocNotifier_SinkHelper tmpSinkHelper;
 
                         // The count is read once. The loop stops right after any removal, so the
                         // shifted indices are never visited.
-                        tmp_Count = m_aEventSinkHelpers.Count;
-                        iDx = 0;
-                        if (iDx < tmp_Count)
+                        tmpCount = m_aEventSinkHelpers.Count;
+                        tmpIndex = 0;
+                        if (tmpIndex < tmpCount)
                         {
                             do
                             {
@@ -122,15 +120,15 @@ namespace ItrWDoc
                                 // first one whose delegate equals the given handler is removed. A
                                 // handler added twice therefore needs two removals. A handler that
                                 // was never added changes nothing.
-                                tmpSinkHelper = (__DocNotifier_SinkHelper)m_aEventSinkHelpers[iDx];
-                                if (tmpSinkHelper.m_OnLoadingDelegate != null && tmpSinkHelper.m_OnLoadingDelegate.Equals(value) == true)
+                                tmpSinkHelper = (__DocNotifier_SinkHelper)m_aEventSinkHelpers[tmpIndex];
+                                if (tmpSinkHelper.m_OnLoadingDelegate != null && tmpSinkHelper.m_OnLoadingDelegate.Equals(value))
                                 {
-                                    m_aEventSinkHelpers.RemoveAt(iDx);
+                                    m_aEventSinkHelpers.RemoveAt(tmpIndex);
                                     m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
-                                    // tmp_Count still holds the count from before RemoveAt. If
+                                    // tmpCount still holds the count from before RemoveAt. If
                                     // other sinks remain, the connection point stays open for
                                     // them.
-                                    if (tmp_Count > 1)
+                                    if (tmpCount > 1)
                                     {
                                         break;
                                     }
@@ -143,9 +141,9 @@ namespace ItrWDoc
                                     break;
                                 }
 
-                                iDx++;
+                                tmpIndex++;
                             }
-                            while (iDx < tmp_Count);
+                            while (tmpIndex < tmpCount);
                         }
                     }
                 }

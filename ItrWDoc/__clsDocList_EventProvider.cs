@@ -28,13 +28,13 @@ namespace ItrWDoc
             // FindConnectionPoint throws and the exception reaches the caller of the add method.
             IConnectionPoint tmp = null;
             // Find the GUID of the source interface for this event provider.
-            System.Guid tmpsrcitf = new System.Guid(new byte[] { 50, 8, 33, 176, 34, 146, 203, 64, 178, 226, 170, 133, 120, 138, 170, 223 });
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] { 50, 8, 33, 176, 34, 146, 203, 64, 178, 226, 170, 133, 120, 138, 170, 223 });
             // Find the connection point for the above event interface.
             // Store the IConnectionPoint object for non/lazzy initialization during subscription
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpsrcitf, out tmp);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out tmp);
             // Both fields are set only after FindConnectionPoint has returned. If it throws,
             // m_ConnectionPoint stays null and the next add tries Init again.
-            m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            m_ConnectionPoint = tmp;
             // Init builds a new list each time it runs. The remove methods drop the list at the
             // same moment they release the connection point, so both are null or both are set.
             m_aEventSinkHelpers = new ArrayList();
